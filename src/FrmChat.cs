@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using Renlaza.AVS.Common.Interfaces.UI.Console;
 using Renlaza.AVS.Common.Interfaces.Business.Console;
-using Microsoft.Practices.Unity;
+using Unity;
 using Renlaza.AVS.Console.UI.Util;
 
 namespace Renlaza.AVS.Console.UI
