@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -166,5 +165,6 @@ public class FrmChatTests
 			AnswerDialog(dialog => ((Button)dialog.AcceptButton).PerformClick(), Find<Button>(chat, "btnExport").PerformClick);
 			Assert.Equal(Find<Control>(chat, "txtConversation").Text, File.ReadAllText(Path.Combine(folder, "log.txt")));
 		}
+		Directory.Delete(folder, true);
 	}
 }
