@@ -215,6 +215,7 @@ namespace Renlaza.AVS.Console.UI
 			// Set before the dialog so LoadTitle looks the session up in ConsoleList.
 			ActualUserType = WhoDataType.Specialist;
 			DialogResult actionResult = who.ShowDialog(this);			
+			who.Dispose();
 			if (actionResult == DialogResult.OK)
 			{
 				// The choice is read from the shared CommonData under the "Specialist" key and
@@ -279,8 +280,8 @@ namespace Renlaza.AVS.Console.UI
 		/// </summary>
 		private void SendMessage()
 		{
-			// 1. If message textbox is empty then return.
-			if (this.txtMessage.Text.Length > 0 && !this.txtMessage.Text.StartsWith(" "))
+			// 1. If message textbox is empty or blank then return.
+			if (this.txtMessage.Text.Trim().Length > 0)
 			{
 				// 2. Send message to agent/specialist.
 				if (ActualUserType == WhoDataType.Agent)

@@ -128,7 +128,7 @@ public class FrmChatTests
 		{
 			chat.Show();
 			Control message = Find<Control>(chat, "txtMessage");
-			foreach (string text in new[] { "printer\\\r\nbroken", "", " not sent" })
+			foreach (string text in new[] { "printer\\\r\nbroken", "", " " })
 			{
 				message.Text = text;
 				Find<Button>(chat, "btnSend").PerformClick();
