@@ -309,21 +309,21 @@ namespace Renlaza.AVS.Console.UI
 		/// <param name="message"></param>
 		private void UpdateConversation(string autor, string message)
 		{
-            string converstationLine = string.Empty;
+            string conversationLine = string.Empty;
             // A line counts as ours when its author equals our own session id; any other author is
             // labelled with the current UserName.
             if (autor.Equals(Configuration.SessionConfig.SessionId))
             {
-                converstationLine = string.Format("[{0}] {1}: \r\n    {2}\r\n", DateTime.Now.ToString(FORMATDATE), this.GetMessage("YouSay"), message);
+                conversationLine = string.Format("[{0}] {1}: \r\n    {2}\r\n", DateTime.Now.ToString(FORMATDATE), this.GetMessage("YouSay"), message);
             }
             else
             {
-                converstationLine = string.Format("[{0}] {1}: \r\n    {2}\r\n", DateTime.Now.ToString(FORMATDATE), string.Format("{0} {1}", this.UserName, this.GetMessage("Say")), message);
+                conversationLine = string.Format("[{0}] {1}: \r\n    {2}\r\n", DateTime.Now.ToString(FORMATDATE), string.Format("{0} {1}", this.UserName, this.GetMessage("Say")), message);
             }
 
             // The whole text is reassigned, then the caret is moved to the end and scrolled so the
             // newest line stays in view.
-            this.txtConversation.Text = this.txtConversation.Text + converstationLine;
+            this.txtConversation.Text = this.txtConversation.Text + conversationLine;
             this.txtConversation.Select(this.txtConversation.Text.Length, -1);
             this.txtConversation.ScrollToCaret();
 
